@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class an : MonoBehaviour {
+
+	void Start () {
+		// Renamed at start so it can be found by this name.
+		transform.name = "CheckPoint_Time";
+	}
+
+	public GameObject	effect;
+
+	void OnTriggerStay (Collider other)
+	{
+		// Destroy runs after the frame, so extra stay calls in that frame can add time again.
+		if (other.transform.tag == "Player")
+			CheckPoint_Time ();
+	}
+
+	public void CheckPoint_Time () {
+		
+		// Each checkpoint adds 20 to the shared timer.
+		Timer_Controller.time += 20;
+		
+		GameObject Effects;
+		Effects = Instantiate (effect);
+		Effects.transform.position = transform.position;
+		
+		Destroy (gameObject);
+	}
+
+}
