@@ -151,12 +151,13 @@ public class Controller : MonoBehaviour
 			level = 1;
 		
 		played = PlayerPrefs.GetInt("played");
-		// A played value of 0 marks the first launch. Money is set to 20000 in memory only, and
-		// played is stored as 1, so later launches keep whatever money was saved, including 0.
+		// A played value of 0 marks the first launch. Money is set to 20000 and saved with played
+		// as 1, so later launches keep whatever money was saved, including 0.
 		if (played == 0)
 		{
 			money = 20000;
 			played = 1;
+			PlayerPrefs.SetInt("money", money);
 			PlayerPrefs.SetInt("played", played);
 		}
 		
