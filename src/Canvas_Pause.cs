@@ -15,12 +15,14 @@ public class Canvas_Pause : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Restores time scale before the pause canvas is destroyed, otherwise the game stays frozen.
+	/// Restores time scale and play before the pause canvas is destroyed, otherwise the game stays
+	/// frozen.
 	/// </summary>
 	public virtual void Play () {
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		Time.timeScale = 1;
 		Controller.paused = false;
+		Controller.can_play = true;
 		Destroy(this.gameObject);
 	}
 
