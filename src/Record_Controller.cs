@@ -3,13 +3,13 @@ using UnityEngine.UI;
  
 public class Record_Controller : MonoBehaviour {
 	
-		/// <summary>
-		/// Static value read every frame for this label.
-		/// </summary>
 		[System.NonSerialized]
 		public static	 int record;
 	
+	/// <summary>
+	/// Shows the saved record, which Controller_Record loads and ScoreTable_Total raises.
+	/// </summary>
 	void Update () {
-		GetComponent<Text>().text = record.ToString ("f0");
+		GetComponent<Text>().text = Controller_Record.record.ToString ("f0");
 	}
 }
