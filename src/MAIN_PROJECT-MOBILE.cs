@@ -216,6 +216,11 @@ public class Canvas_GamePlay : UnityEngine.MonoBehaviour {
 		}
 	}
 	public virtual void Siren() {
+		if (siren == 0)
+			siren = 1;
+		else
+			siren = 0;
+		PlayerPrefs.SetInt("siren", siren);
 	}
 	public virtual void Update() {
 		if (Input.GetKeyDown(KeyCode.Escape)) {
