@@ -68,6 +68,10 @@ public class GPGS_Item : MonoBehaviour
 			PlayerPrefs.SetInt("locker_item_c_08", 1);
 			PlayerPrefs.SetInt("locker_item_c_09", 1);
 			PlayerPrefs.SetInt("locker_item_c_10", 1);
+
+			// Button_Locker_item_a reads the garage's locker items from these keys.
+			for (int i = 1; i <= 20; i++)
+				PlayerPrefs.SetInt("locker_item_a_" + i.ToString("00"), 1);
 		}
 	}
 }
