@@ -56,7 +56,7 @@ public class Controller_Drift_Bar : MonoBehaviour {
 			}
 
 			// Below five, an empty bar resets the multiplier straight to X1.
-			if (Controller_Times.times <= 4) {
+			else if (Controller_Times.times <= 4) {
 				Controller_Times.times = 1;
 				GetComponent<RectTransform> ().localScale = new Vector3 (0f,
 					GetComponent<RectTransform> ().localScale.y,
