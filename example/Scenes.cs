@@ -72,7 +72,7 @@ public static class Scenes
 		Add<Button_MoreGames> ("Button_MoreGames", ui, typeof (Image));
 		Add<Star_Rotate> ("Star", ui, typeof (RectTransform), typeof (Image));
 		Canvas_SpecialOffer gift = Add<Canvas_SpecialOffer> ("Canvas_SpecialOffer", null);
-		Add<Special_Offer_Star_Rotate> ("Star", gift.transform, typeof (RectTransform), typeof (Image));
+		Add<Special_Offer_Star_Rotate> ("Offer_Star", gift.transform, typeof (RectTransform), typeof (Image));
 		Add<Button_Gift> ("Button_Gift", ui, typeof (Image)).gift = Engine.Prefab (gift.gameObject);
 		menu.rate = Engine.Prefab (new GameObject ("Canvas_Rate", typeof (Canvas_Rate)));
 		// The Play button shows this loader.
@@ -152,7 +152,7 @@ public static class Scenes
 
 		GameObject effect_score = Engine.Prefab (new GameObject ("effect_score", typeof (moveThis), typeof (scaleThisTimed), typeof (destroyThisTimed)));
 		scaleThisTimed grow = effect_score.GetComponent<scaleThisTimed> ();
-		grow.scale = 1; grow.scaleUpTime = 0.2f; grow.remainScaled = 0.3f; grow.scaleDownTime = 0.2f;
+		grow.scale = 1; grow.delayBeforeBegin = 0.1f; grow.scaleUpTime = 0.2f; grow.remainScaled = 0.3f; grow.scaleDownTime = 0.2f;
 		coins = new GameObject ("coins_set");
 		for (int i = 1; i <= 3; i++) {
 			Coins_Trigger coin = Add<Coins_Trigger> ("Coin", coins.transform, typeof (Collider), typeof (RotateObjects));
