@@ -17,7 +17,6 @@ namespace UnityEngine
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static List<string> errors = new List<string> ();
 		public static bool quit;
-		public static int frame;
 
 		static List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>> ();
 		internal static int scene_index = -1;
@@ -32,7 +31,7 @@ namespace UnityEngine
 		public static void Reset ()
 		{
 			objects.Clear (); errors.Clear (); scenes.Clear (); destroys.Clear (); routines.Clear ();
-			quit = false; frame = 0; scene_index = -1; pending = -1;
+			quit = false; scene_index = -1; pending = -1;
 			Time.time = 0; Time.timeScale = 1;
 			Input.keys.Clear (); Input.touches.Clear (); Input.mouse_button = false;
 			PlayerPrefs.values = null;
@@ -101,7 +100,6 @@ namespace UnityEngine
 						Call (c, "Update", null, out result);
 					}
 			Time.time += Time.deltaTime;
-			frame++;
 			foreach (Routine r in routines.ToArray ())
 				if (!Runs (r.owner))
 					routines.Remove (r);
@@ -241,13 +239,6 @@ namespace UnityEngine
 					Object mapped;
 					if (value is Object && map.TryGetValue ((Object)value, out mapped))
 						f.SetValue (c, mapped);
-					if (value is Object[]) {
-						Object[] array = (Object[])((Object[])value).Clone ();
-						for (int i = 0; i < array.Length; i++)
-							if ((object)array[i] != null && map.TryGetValue (array[i], out mapped))
-								array[i] = mapped;
-						f.SetValue (c, array);
-					}
 				}
 		}
 	}

@@ -144,8 +144,6 @@ namespace UnityEngine
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 
-		public void SendMessage (string method, SendMessageOptions options) { gameObject.SendMessage (method, options); }
-
 		internal Component Copy (GameObject owner)
 		{
 			Component copy = (Component)MemberwiseClone ();
