@@ -62,8 +62,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform;
 
-		public GameObject () : this ("New Game Object") { }
-
 		/// <summary>
 		/// Creates the object in the loaded scene; a RectTransform among the types replaces the
 		/// Transform, as for UI objects.
