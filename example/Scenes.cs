@@ -211,7 +211,9 @@ public static class Scenes
 	static GameObject ScoreTable ()
 	{
 		Canvas_ScoreTable table = Add<Canvas_ScoreTable> ("Canvas_ScoreTable", null, typeof (activateWithDelay));
-		table.next = table.loading = Loader ("Level");
+		table.loading = Loader ("Level");
+		table.next = Loader ("Level");
+		table.next.name = "Loading_Next";
 		Label<ScoreTable_Total> ("Total", table.transform);
 		Label<Time_Left_Controller> ("Time_Left", table.transform);
 		Label<Controller_Record> ("Record", table.transform);

@@ -43,7 +43,7 @@ public class Canvas_ScoreTable : MonoBehaviour {
 
 	public virtual void Restart () {
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
-		Instantiate(next);
+		Instantiate(loading);
 		Destroy(this.gameObject);
 	}
 

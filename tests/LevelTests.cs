@@ -116,7 +116,10 @@ public class LevelTests
 		Game.Run ("click Canvas_ScoreTable(Clone) Ranking", "click Canvas_ScoreTable(Clone) Leaderboard", "click Canvas_ScoreTable(Clone) Share");
 		Assert.True (Game.Said ("leaderboard shown"));
 		Assert.True (Game.Said ("share"));
-		Game.Run ("click Canvas_ScoreTable(Clone) Next", "wait 1.1");
+		Game.Run ("click Canvas_ScoreTable(Clone) Restart");
+		Assert.Equal (1, Game.Count ("Loading(Clone)"));
+		Assert.Equal (0, Game.Count ("Loading_Next(Clone)"));
+		Game.Run ("wait 1.1");
 		Assert.Equal (2, Loads ("Level"));
 		Assert.Equal ("800", Game.Text ("Minimum_Drift"));
 		Assert.True (Controller.can_play);
