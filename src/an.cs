@@ -11,8 +11,9 @@ public class an : MonoBehaviour {
 
 	void OnTriggerStay (Collider other)
 	{
-		// Destroy runs after the frame, so extra stay calls in that frame can add time again.
-		if (other.transform.tag == "Player")
+		// Destroy runs after the frame and a disabled script still gets stay calls, so a taken
+		// checkpoint is disabled and ignores the rest of that frame's calls.
+		if (other.transform.tag == "Player" && enabled)
 			CheckPoint_Time ();
 	}
 
@@ -25,6 +26,7 @@ public class an : MonoBehaviour {
 		Effects = Instantiate (effect);
 		Effects.transform.position = transform.position;
 		
+		enabled = false;
 		Destroy (gameObject);
 	}
 

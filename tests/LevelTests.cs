@@ -142,8 +142,11 @@ public class LevelTests
 		Game.Run ("touch Position_Find CheckPoint_Create_Position");
 		Assert.Equal (new[] { place.position.x, place.position.z }, new[] { checkpoint.parent.position.x, checkpoint.parent.position.z });
 		float time = Timer_Controller.time;
+		// Two physics steps in one frame: the checkpoint counts once.
+		checkpoint.gameObject.SendMessage ("OnTriggerStay", Game.Get<Collider> ("Player"));
 		Game.Run ("touch CheckPoint_Time Player");
 		Assert.Equal (time + 20 - Engine.step, Timer_Controller.time, 3);
+		Assert.Equal (1, Game.Count ("effect_time(Clone)"));
 		Assert.Null (Game.Find ("CheckPoint_Time"));
 	}
 
