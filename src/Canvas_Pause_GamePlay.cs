@@ -19,7 +19,6 @@ public class Canvas_Pause_GamePlay : MonoBehaviour {
 
 	public virtual void Update () {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			GameObject.Find("Audio_Controller").SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 			Pause();
 		}
 	}

@@ -40,7 +40,6 @@ public class Canvas_Shop : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			GameObject.Find("Audio_Controller").SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}

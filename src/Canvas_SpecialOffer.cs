@@ -22,7 +22,6 @@ public class Canvas_SpecialOffer : MonoBehaviour {
 
 	public virtual void Update () {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			GameObject.Find("Audio_Controller").SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}

@@ -224,7 +224,6 @@ public class Canvas_GamePlay : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Update() {
 		if (Input.GetKeyDown(KeyCode.Escape)) {
-			GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Pause();
 		}
 	}
