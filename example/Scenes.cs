@@ -162,7 +162,7 @@ public static class Scenes
 		}
 		Engine.Prefab (coins);
 
-		an checkpoint = Add<an> ("CheckPoint", null, typeof (Collider), typeof (rotateThis));
+		CheckPoint_Time_Trigger checkpoint = Add<CheckPoint_Time_Trigger> ("CheckPoint", null, typeof (Collider), typeof (rotateThis));
 		checkpoint.effect = Engine.Prefab (new GameObject ("effect_time", typeof (moveThisAdvanced), typeof (ParticleEmitter), typeof (ParticleScale), typeof (Destroy_AfterTime)));
 		checkpoint.effect.GetComponent<ParticleScale> ().particleScale = 2;
 		checkpoints = new GameObject ("checkpoint_time_set");

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class an : MonoBehaviour {
+public class CheckPoint_Time_Trigger : MonoBehaviour {
 
 	void Start () {
 		// Renamed at start so it can be found by this name.
