@@ -93,12 +93,12 @@ public static class Scenes
 		garage.menu_next = Loader ("Level");
 
 		Transform vehicles = new GameObject ("menu_item_a").transform;
-		ax shown = Add<ax> ("Item_a_Update", null);
+		Item_a_Creator shown = Add<Item_a_Creator> ("Item_a_Update", null);
 		for (int i = 1; i <= 8; i++) {
 			Add<Button_item_a> ("Button_item_a_0" + i, vehicles, typeof (Image)).item_a = i;
 			GameObject model = new GameObject ("item_a_0" + i);
 			Make ("Player", model.transform);
-			typeof (ax).GetField ("item_a_0" + i).SetValue (shown, Engine.Prefab (model));
+			typeof (Item_a_Creator).GetField ("item_a_0" + i).SetValue (shown, Engine.Prefab (model));
 		}
 		garage.menu_item_a = Engine.Prefab (vehicles.gameObject);
 

@@ -12,7 +12,7 @@ using UnityScript.Lang;
 /// called.
 /// </summary>
 [System.Serializable]
-public class ax : MonoBehaviour
+public class Item_a_Creator : MonoBehaviour
 {
     public GameObject item_a_01;
     public GameObject item_a_02;
@@ -28,7 +28,7 @@ public class ax : MonoBehaviour
     public GameObject item_a_09;
     public GameObject item_a_10;
 
-    public ax()
+    public Item_a_Creator()
     {
     }
 
@@ -122,4 +122,4 @@ public class ax : MonoBehaviour
         }
     }
 
-} // class ax
+} // class Item_a_Creator
