@@ -1,10 +1,5 @@
-#pragma warning disable 1591
-#pragma warning disable 0219
-#pragma warning disable 1634, 1691
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shop button for the selected character. Each frame it shows the buy button and price while that
@@ -26,10 +21,6 @@ public class Button_item_a_buy : MonoBehaviour
     /// coins fall short.
     /// </summary>
     public GameObject shop;
-
-    public Button_item_a_buy()
-    {
-    }
 
     /// <summary>
     /// The names passed to Find must match the scene objects exactly, and Find only returns active

@@ -1,11 +1,6 @@
-#pragma warning disable 1591
-#pragma warning disable 0219
-#pragma warning disable 1634, 1691
 using System.Collections;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Spawns the selected character prefab shortly after start and swaps it when Item_a_Update is
@@ -27,10 +22,6 @@ public class Item_a_Creator : MonoBehaviour
     /// </summary>
     public GameObject item_a_09;
     public GameObject item_a_10;
-
-    public Item_a_Creator()
-    {
-    }
 
     public virtual IEnumerator Start()
     {

@@ -118,14 +118,3 @@ namespace UnityEngine.UI
 		public Sprite sprite;
 	}
 }
-
-// Placeholders so that the scripts' using lines for these script-language libraries compile.
-namespace Boo.Lang
-{
-	public class Placeholder { }
-}
-
-namespace UnityScript.Lang
-{
-	public class Placeholder { }
-}
