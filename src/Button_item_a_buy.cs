@@ -48,22 +48,22 @@ public class Button_item_a_buy : MonoBehaviour
             // owned.
             if (Controller.player_object_01 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 // "f0" prints the price with no decimals, for example 1500 gives "1500" and 12.6
                 // gives "13".
                 price.GetComponent<Text>().text = Controller.player_object_01_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         // The checks are separate ifs, not else-if, but player_object holds one value, so at most
@@ -72,140 +72,140 @@ public class Button_item_a_buy : MonoBehaviour
         {
             if (Controller.player_object_02 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_02_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 3)
         {
             if (Controller.player_object_03 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_03_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 4)
         {
             if (Controller.player_object_04 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_04_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 5)
         {
             if (Controller.player_object_05 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_05_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 6)
         {
             if (Controller.player_object_06 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_06_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 7)
         {
             if (Controller.player_object_07 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_07_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
         if (Controller.player_object == 8)
         {
             if (Controller.player_object_08 == 0)
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = false;
-                ((Behaviour)price.GetComponent<Text>()).enabled = true;
+                GetComponent<Image>().enabled = true;
+                button_next.GetComponent<Image>().enabled = false;
+                button_item_b.GetComponent<Image>().enabled = false;
+                button_item_c.GetComponent<Image>().enabled = false;
+                price.GetComponent<Text>().enabled = true;
                 price.GetComponent<Text>().text = Controller.player_object_08_price.ToString("f0");
             }
             else
             {
-                ((Behaviour)this.GetComponent<Image>()).enabled = false;
-                ((Behaviour)button_next.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_b.GetComponent<Image>()).enabled = true;
-                ((Behaviour)button_item_c.GetComponent<Image>()).enabled = true;
-                ((Behaviour)price.GetComponent<Text>()).enabled = false;
+                GetComponent<Image>().enabled = false;
+                button_next.GetComponent<Image>().enabled = true;
+                button_item_b.GetComponent<Image>().enabled = true;
+                button_item_c.GetComponent<Image>().enabled = true;
+                price.GetComponent<Text>().enabled = false;
             }
         }
     }
