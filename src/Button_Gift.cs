@@ -14,7 +14,7 @@ public class Button_Gift : MonoBehaviour {
 		// Only one gift may exist; the clone is renamed "Gift" so this lookup finds it next time.
 		if(!GameObject.Find("Gift")){
 		GameObject clone;
-		clone = Instantiate(gift) as GameObject;
+		clone = Instantiate(gift);
 		clone.transform.name = "Gift";
 		}
 	}

@@ -29,7 +29,7 @@ public class Destroy_AfterTime : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator Start() {
 		yield return new WaitForSeconds(time);
-		UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+		Destroy(gameObject);
 	}
 	public virtual void Main() {}
 }
@@ -90,7 +90,7 @@ public class Position_Find : UnityEngine.MonoBehaviour {
 public class Coins_Creator : UnityEngine.MonoBehaviour {
 	public GameObject coins_set;
 	public virtual void Start() {
-		GameObject newSet = (GameObject)Object.Instantiate(coins_set);
+		GameObject newSet = Instantiate(coins_set);
 		newSet.transform.position = this.transform.position;	
 	}
 	public virtual void Main() {}
@@ -178,7 +178,7 @@ public class Vehicle_Creator : UnityEngine.MonoBehaviour {
 		created = 1;
 		// The integer overload of Random.Range excludes its upper bound, so indices run from 0 to
 		// object_qty - 1. object_qty must not exceed the array length.
-		Transform newCar = ((Transform)GameObject.Instantiate(@object[UnityEngine.Random.Range(0, object_qty)])) as Transform;
+		Transform newCar = Instantiate(@object[Random.Range(0, object_qty)]);
 		newCar.name = newCar.name.Replace("city", "cityclone");
 		// Taken together, these three assignments place the car at the spawner's x and z, 1.7
 		// units above the spawner.
@@ -239,8 +239,7 @@ public class Distance_Controller : UnityEngine.MonoBehaviour {
 		player = GameObject.Find("Player");
 	}
 	public virtual void Update() {
-		bool temp = true;
-		if (Controller.can_play == temp) {
+		if (Controller.can_play) {
 			// Distance counts only while play is allowed, at half the rigidbody speed; at 20
 			// units/s for one second it adds 10.
 			distance += player.GetComponent<Rigidbody>().velocity.magnitude * Time.deltaTime / 2;
