@@ -18,6 +18,4 @@ public class Button_Gift : MonoBehaviour {
 		clone.transform.name = "Gift";
 		}
 	}
-	public virtual void Main() {
-	}
 }

@@ -7,7 +7,4 @@ public class Button_MoreGames : MonoBehaviour {
 		// The market scheme opens the store app on the device rather than a browser.
 		Application.OpenURL("market://dev?id=DEVELOPER_ID");
 	}
-
-	public virtual void Main() {
-	}
 }

@@ -40,6 +40,4 @@ public class Button_Music : MonoBehaviour {
 	GetComponent<Image>().sprite = button_true;
 	}
 	}
-	public virtual void Main() {
-	}
 }

@@ -9,6 +9,4 @@ public class Button_Rate : MonoBehaviour {
 	// package_name must be set in the inspector; if it is empty the store page has no id.
 	Application.OpenURL ("market://details?id=" + package_name);
 	}
-	public virtual void Main() {
-	}
 }

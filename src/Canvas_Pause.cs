@@ -53,7 +53,4 @@ public class Canvas_Pause : MonoBehaviour {
 		Application.LoadLevel("MainMenu");
 		Destroy(this.gameObject);
 	}
-
-	public virtual void Main() {
-	}
 }

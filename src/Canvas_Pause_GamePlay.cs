@@ -22,6 +22,4 @@ public class Canvas_Pause_GamePlay : MonoBehaviour {
 			Pause();
 		}
 	}
-	public virtual void Main() {
-	}
 }

@@ -26,7 +26,4 @@ public class Canvas_Rate : MonoBehaviour {
 	public virtual void Close(){
 		Application.Quit();
 	}
-
-	public virtual void Main() {
-	}
 }

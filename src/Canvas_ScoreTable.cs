@@ -46,7 +46,4 @@ public class Canvas_ScoreTable : MonoBehaviour {
 		Instantiate(loading);
 		Destroy(this.gameObject);
 	}
-
-	public virtual void Main() {
-	}
 }

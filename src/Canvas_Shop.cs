@@ -43,6 +43,4 @@ public class Canvas_Shop : MonoBehaviour {
 			Close();
 		}
 	}
-	public virtual void Main() {
-	}
 }

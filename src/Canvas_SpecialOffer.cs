@@ -25,6 +25,4 @@ public class Canvas_SpecialOffer : MonoBehaviour {
 			Close();
 		}
 	}
-	public virtual void Main() {
-	}
 }

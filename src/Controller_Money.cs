@@ -15,7 +15,4 @@ public class Controller_Money : MonoBehaviour {
 		// it with no decimal places.
 		GetComponent<Text>().text = Controller.money.ToString("f0");
 	}
-
-	public virtual void Main() {
-	}
 }

@@ -30,6 +30,4 @@ public class Level_Check : MonoBehaviour {
 			}
 		}
 	}
-	public virtual void Main() {
-	}
 }

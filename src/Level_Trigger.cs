@@ -78,7 +78,4 @@ public class Level_Trigger : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 	}
-
-	public virtual void Main() {
-	}
 }

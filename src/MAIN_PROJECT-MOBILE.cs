@@ -31,7 +31,6 @@ public class Destroy_AfterTime : UnityEngine.MonoBehaviour {
 		yield return new WaitForSeconds(time);
 		Destroy(gameObject);
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -60,7 +59,6 @@ public class RotateObjects : UnityEngine.MonoBehaviour {
 		}
 
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -70,7 +68,6 @@ public class Arrow : UnityEngine.MonoBehaviour {
 	public virtual void Update() {
 		this.transform.LookAt(target);
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -83,7 +80,6 @@ public class Position_Find : UnityEngine.MonoBehaviour {
 			Destroy(this.gameObject);
 		}
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -93,7 +89,6 @@ public class Coins_Creator : UnityEngine.MonoBehaviour {
 		GameObject newSet = Instantiate(coins_set);
 		newSet.transform.position = this.transform.position;	
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -111,7 +106,6 @@ public class Coins_Trigger : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Update() {
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -131,12 +125,10 @@ public class Passenger : UnityEngine.MonoBehaviour {
 		float step = speed * Time.deltaTime;
 		this.transform.position = Vector3.MoveTowards(this.transform.position, target.position, step);
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
 public class RoadBlocks : UnityEngine.MonoBehaviour {
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -161,7 +153,6 @@ public class Vehicle : UnityEngine.MonoBehaviour {
 			}
 		}
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -188,7 +179,6 @@ public class Vehicle_Creator : UnityEngine.MonoBehaviour {
 		newCar.transform.rotation = this.transform.rotation;
 		newCar.transform.parent = this.transform;
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -227,7 +217,6 @@ public class Canvas_GamePlay : UnityEngine.MonoBehaviour {
 			Pause();
 		}
 	}
-	public virtual void Main() {}
 }
 
 [Serializable]
@@ -247,5 +236,4 @@ public class Distance_Controller : UnityEngine.MonoBehaviour {
 		// The label is refreshed every frame, even while paused, and shows whole units only.
 		GetComponent<Text>().text = distance.ToString("f0");
 	}
-	public virtual void Main() {}
 }

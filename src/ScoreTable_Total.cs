@@ -30,6 +30,4 @@ public class ScoreTable_Total : MonoBehaviour {
 	public virtual void Update () {
 		GetComponent<Text>().text = total.ToString("f0");
 	}
-	public virtual void Main() {
-	}
 }

@@ -9,6 +9,4 @@ public class SideLimits : MonoBehaviour {
 				Application.LoadLevel(Application.loadedLevel);
 		}
 	}
-	public virtual void Main() {
-	}
 }

@@ -12,6 +12,4 @@ public class Special_Offer_Star_Rotate : MonoBehaviour {
 	public virtual void Update () {
 		GetComponent<RectTransform> ().Rotate (new Vector3 (0, 0, speed));
 	}
-	public virtual void Main() {
-	}
 }

@@ -13,6 +13,4 @@ public class Star_Rotate : MonoBehaviour {
 	public virtual void Update () {
 		GetComponent<RectTransform> ().Rotate (new Vector3 (0, 0, speed));
 	}
-	public virtual void Main() {
-	}
 }
