@@ -1,5 +1,3 @@
-#pragma warning disable 109
-
 using System;
 using System.Collections;
 using GameObject = UnityEngine.GameObject;
